@@ -109,6 +109,13 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 		{
 			if (BarsInProgress == 1)
 			{
+				if (bReset)
+				{
+					dHighestHigh = High[0];
+					dLowestLow = Low[0];
+					bReset = false;
+				}
+				
 				if (CurrentBar < 1)
 					return;
 				

@@ -10,12 +10,6 @@ namespace NinjaTrader.Data
 	}
 }
 
-namespace NinjaTrader.Custom
-{
-	// Only named by typeof in FendeZa's Display attributes.
-	public class Resource { }
-}
-
 namespace NinjaTrader.Gui
 {
 	public enum DashStyleHelper

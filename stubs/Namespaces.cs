@@ -4,3 +4,4 @@ namespace NinjaTrader.Cbi { }
 namespace NinjaTrader.Core.FloatingPoint { }
 namespace NinjaTrader.Gui.SuperDom { }
 namespace NinjaTrader.Gui.DrawingTools { }
+namespace NinjaTrader.Custom { }

@@ -222,11 +222,11 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 		}
 
 		#region Properties
-		[Display(ResourceType = typeof(NinjaTrader.Custom.Resource), Name = "Use One Hour Lines", GroupName = "One Hour", Order = 0)]
+		[Display(Name = "Use One Hour Lines", GroupName = "One Hour", Order = 0)]
 		public bool UseOneHour
 		{ get { return bUseOneHour; } set { bUseOneHour = value; } }
 		
-		[Display(ResourceType = typeof(NinjaTrader.Custom.Resource), Name = "Extend Destination Lines", GroupName = "Lines", Order = 0)]
+		[Display(Name = "Extend Destination Lines", GroupName = "Lines", Order = 0)]
 		public bool ExtendDestinationLine
 		{ get { return bExtendDestinationLine; } set { bExtendDestinationLine = value; } }
 		
@@ -238,7 +238,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 		[Browsable(false)]
 		public string eDestinationLineColorSerialize { get { return Serialize.BrushToString(eDestinationLineColor); } set { eDestinationLineColor = Serialize.StringToBrush(value); } }
  		
-		[Display(ResourceType = typeof(NinjaTrader.Custom.Resource), Name = "Line Style", GroupName = "Lines", Order = 2)]
+		[Display(Name = "Line Style", GroupName = "Lines", Order = 2)]
 		public DashStyleHelper DestinationLineStyle
 		{ get{return eDestinationLineStyle; } set { eDestinationLineStyle = value; } }
 		
@@ -257,7 +257,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 		[Browsable(false)]
 		public string eDestinationLineColorHitSerialize { get { return Serialize.BrushToString(eDestinationLineColorHit); } set { eDestinationLineColorHit = Serialize.StringToBrush(value); } }
  		
-		[Display(ResourceType = typeof(NinjaTrader.Custom.Resource), Name = "Line Style", GroupName = "Line Hit", Order = 2)]
+		[Display(Name = "Line Style", GroupName = "Line Hit", Order = 2)]
 		public DashStyleHelper DestinationLineStyleHit
 		{ get{return eDestinationLineStyleHit; } set { eDestinationLineStyleHit = value; } }
 		

@@ -30,7 +30,6 @@ namespace NinjaTrader.NinjaScript.DrawingTools
     {	
 		public TrendLevel()
 		{
-			;
 		}
 	}
 }

@@ -31,7 +31,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 	public class FendeZa : Indicator
 	{
 		#region Variables
-		private double dHighestHigh, dLowestLow, dClosePrice;
+		private double dHighestHigh, dLowestLow, dDestinationPrice;
 		private int nTime1, nTime0;
 		private DateTime tEndTimeForLine;
 		private bool bUseOneHour;
@@ -134,22 +134,22 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 						dLowestLow = Low[0];
 					}
 					
-					dClosePrice = (dHighestHigh + dLowestLow + Close[0]) / 3;
+					dDestinationPrice = (dHighestHigh + dLowestLow + Close[0]) / 3;
 					
-					Draw.Line(this, "Destination" + CurrentBar, false, Time[0], dClosePrice, Time[0].AddHours(2), dClosePrice, eDestinationLineColor, eDestinationLineStyle, nDestinationLineWidth);
+					Draw.Line(this, "Destination" + CurrentBar, false, Time[0], dDestinationPrice, Time[0].AddHours(2), dDestinationPrice, eDestinationLineColor, eDestinationLineStyle, nDestinationLineWidth);
 					
-					if (Close[0] > dClosePrice)
+					if (Close[0] > dDestinationPrice)
 					{
-						lDestinationLineList.Add(new DestinationLine(Time[0], Time[0].AddHours(2), dClosePrice, true, false, "Destination" + CurrentBar));
+						lDestinationLineList.Add(new DestinationLine(Time[0], Time[0].AddHours(2), dDestinationPrice, true, false, "Destination" + CurrentBar));
 					}
 					else
 					{
-						lDestinationLineList.Add(new DestinationLine(Time[0], Time[0].AddHours(2), dClosePrice, false, false, "Destination" + CurrentBar));
+						lDestinationLineList.Add(new DestinationLine(Time[0], Time[0].AddHours(2), dDestinationPrice, false, false, "Destination" + CurrentBar));
 					}
 					
 					dHighestHigh = Close[0];
 					dLowestLow = Close[0];
-					dClosePrice = Close[0];
+					dDestinationPrice = Close[0];
 				}
 				else if (Time[1].Hour != Time[0].Hour && bUseOneHour) //One Hour Altering
 				{
@@ -163,23 +163,23 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 						dLowestLow = Low[0];
 					}
 					
-					dClosePrice = (dHighestHigh + dLowestLow + Close[0]) / 3;
+					dDestinationPrice = (dHighestHigh + dLowestLow + Close[0]) / 3;
 					
-					Draw.Line(this, "Destination" + CurrentBar, false, Time[0], dClosePrice, Time[0].AddHours(1), dClosePrice, eDestinationLineColor, eDestinationLineStyle, nDestinationLineWidth);
-					Draw.Text(this, "DestTime" + CurrentBar, false, Time[0].ToShortDateString(), Time[0], dClosePrice, 2, eDestinationLineColor, fPatternFont, TextAlignment.Center, Brushes.Transparent, Brushes.Transparent, 0);
+					Draw.Line(this, "Destination" + CurrentBar, false, Time[0], dDestinationPrice, Time[0].AddHours(1), dDestinationPrice, eDestinationLineColor, eDestinationLineStyle, nDestinationLineWidth);
+					Draw.Text(this, "DestTime" + CurrentBar, false, Time[0].ToShortDateString(), Time[0], dDestinationPrice, 2, eDestinationLineColor, fPatternFont, TextAlignment.Center, Brushes.Transparent, Brushes.Transparent, 0);
 					
-					if (Close[0] > dClosePrice)
+					if (Close[0] > dDestinationPrice)
 					{
-						lDestinationLineList.Add(new DestinationLine(Time[0], Time[0].AddHours(1), dClosePrice, true, false, "Destination" + CurrentBar));
+						lDestinationLineList.Add(new DestinationLine(Time[0], Time[0].AddHours(1), dDestinationPrice, true, false, "Destination" + CurrentBar));
 					}
 					else
 					{
-						lDestinationLineList.Add(new DestinationLine(Time[0], Time[0].AddHours(1), dClosePrice, false, false, "Destination" + CurrentBar));
+						lDestinationLineList.Add(new DestinationLine(Time[0], Time[0].AddHours(1), dDestinationPrice, false, false, "Destination" + CurrentBar));
 					}
 					
 					dHighestHigh = Close[0];
 					dLowestLow = Close[0];
-					dClosePrice = Close[0];
+					dDestinationPrice = Close[0];
 				}
 				else // Every Bar Altering
 				{
